@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using Microsoft.Data.Sqlite;
+
+namespace DbProcessor
+{
+    /// <summary>
+    /// Classe Statica
+    /// Il database SQLite del programma, con le stringhe e la lingua scelta
+    /// </summary>
+    public static class Db
+    {
+        #region Public Static Method
+        /// <summary>
+        /// Apre il database accanto alla libreria; se il file non esiste ancora lo crea da Languages.sql
+        /// </summary>
+        /// <returns>Connessione aperta</returns>
+        public static SqliteConnection Open()
+        {
+            string file = Path.Combine(AppContext.BaseDirectory, "Languages.db");
+            bool create = !File.Exists(file);
+            SqliteConnection conn = new SqliteConnection($"Data Source={file}");
+            conn.Open();
+            if (create)
+            {
+                using SqliteCommand cmd = conn.CreateCommand();
+                cmd.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Languages.sql"));
+                cmd.ExecuteNonQuery();
+            }
+            return conn;
+        }
+        /// <summary>
+        /// Legge la lingua scelta dalle impostazioni
+        /// </summary>
+        /// <returns>Lingua scelta (es. "it")</returns>
+        public static string GetCurrentLanguage()
+        {
+            using SqliteConnection conn = Open();
+            using SqliteCommand cmd = conn.CreateCommand();
+            cmd.CommandText = "SELECT Value FROM Settings WHERE Name = $name";
+            cmd.Parameters.AddWithValue("$name", "Language");
+            return (string)cmd.ExecuteScalar();
+        }
+        #endregion Public Static Method
+    }
+}
