@@ -10,6 +10,12 @@ namespace DbProcessor
     /// </summary>
     public static class Db
     {
+        #region Private Static Field
+        /// <summary>
+        /// Impedisce che piu' thread creino il database insieme
+        /// </summary>
+        private static readonly object CreateLock = new object();
+        #endregion Private Static Field
         #region Public Static Method
         /// <summary>
         /// Apre il database accanto alla libreria; se il file non esiste ancora lo crea da Languages.sql
@@ -18,14 +24,17 @@ namespace DbProcessor
         public static SqliteConnection Open()
         {
             string file = Path.Combine(AppContext.BaseDirectory, "Languages.db");
-            bool create = !File.Exists(file);
             SqliteConnection conn = new SqliteConnection($"Data Source={file}");
-            conn.Open();
-            if (create)
+            lock (CreateLock)
             {
-                using SqliteCommand cmd = conn.CreateCommand();
-                cmd.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Languages.sql"));
-                cmd.ExecuteNonQuery();
+                bool create = !File.Exists(file);
+                conn.Open();
+                if (create)
+                {
+                    using SqliteCommand cmd = conn.CreateCommand();
+                    cmd.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Languages.sql"));
+                    cmd.ExecuteNonQuery();
+                }
             }
             return conn;
         }

@@ -64,11 +64,12 @@ namespace LanguagesProcessor
         /// <param name="sender">Passato in input all'elemento</param>
         /// <param name="replacePercent">Se l'elemento contiene $%$ lo rimpiazza con questa stringa</param>
         /// <param name="currentLanguage">Se passata e' sempre diverso da null, viene caricata quella stringa</param>
-        public static void LoadUiElementString(object sender, string replacePercent = null, string currentLanguage = null)
+        /// <returns>Task che imposta il testo; se fallisce ne porta l'errore</returns>
+        public static Task LoadUiElementString(object sender, string replacePercent = null, string currentLanguage = null)
         {
             // The work runs on a background task, so this method returns before any text is set.
-            // Callers cannot rely on the caption being present right after the call.
-            Task.Factory.StartNew(() =>
+            // Callers may await the returned Task to know when the caption is set and to see its errors.
+            return Task.Factory.StartNew(() =>
             {
                 if (currentLanguage == null)
                 {

@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using DbProcessor;
 using LanguagesProcessor;
 using Microsoft.Data.Sqlite;
@@ -82,6 +86,18 @@ namespace LanguagesProcessor.Tests
         public void MissingKey_GivesEmptyText()
         {
             Assert.Equal("", LP.GetSingle("missing"));
+        }
+
+        [Fact]
+        public void FirstOpen_ParallelCalls_AllRead()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                SqliteConnection.ClearAllPools();
+                File.Delete(Path.Combine(AppContext.BaseDirectory, "Languages.db"));
+                Task<string>[] titles = Enumerable.Range(0, 8).Select(_ => Task.Factory.StartNew(() => LP.LoadWindowTitle("main"), TaskCreationOptions.LongRunning)).ToArray();
+                Assert.All(titles, t => Assert.Equal("Finestra principale di Program", t.Result));
+            }
         }
         #endregion Rules
     }
