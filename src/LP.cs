@@ -145,16 +145,16 @@ namespace LanguagesProcessor
         {   
             return ReplaceStrings(LoadString($"commands.input.default.{name}", "Input", Db.GetCurrentLanguage()));
         }
-        public static void LoadTooltip(ref Image btn)
+        public static void LoadTooltip(ref Image image)
         {
             ToolTip tt = new ToolTip();
-            tt.Content = ReplaceStrings(LoadString($"interface.tooltip.{btn.Name}", "Tooltip", Db.GetCurrentLanguage()));
+            tt.Content = ReplaceStrings(LoadString($"interface.tooltip.{image.Name}", "Tooltip", Db.GetCurrentLanguage()));
 
             // The tooltip is set only when the text is non-empty; otherwise any tooltip the
             // control already has is left in place.
             if (!string.IsNullOrEmpty(tt.Content.ToString()))
             {
-                btn.ToolTip = tt;               
+                image.ToolTip = tt;               
             }
         }
 
