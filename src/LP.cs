@@ -190,7 +190,7 @@ namespace LanguagesProcessor
         {
             // The key is built from type and name. For example, name "ok" with the defaults reads
             // "interface.string.ok" in category "Single".
-            return ReplaceStrings(LoadString($"interface." + type + $".{name}", category, Db.GetCurrentLanguage()));
+            return ReplaceStrings(LoadString($"interface.{type}.{name}", category, Db.GetCurrentLanguage()));
         }
         #endregion Public Static Method
     }
